@@ -1,0 +1,8 @@
+namespace Zalrevel.Events.Enums
+{
+    public enum ScoringMode
+    {
+        EntireFeedback,
+        Moving
+    }
+}

@@ -1,0 +1,3 @@
+namespace Zalrevel.Events.Models.Common
+{
+}

@@ -1,0 +1,5 @@
+using Newtonsoft.Json;
+
+namespace Zalrevel.Events.Models.Common
+{
+}
