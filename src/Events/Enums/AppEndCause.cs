@@ -1,0 +1,9 @@
+namespace Zalrevel.Events.Models.Enums
+{
+    public enum AppEndCause
+    {
+        UserExit,
+        Crash,
+        SystemShutdown
+    }
+}

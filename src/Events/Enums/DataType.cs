@@ -1,0 +1,10 @@
+namespace Zalrevel.Events.Models.Enums
+{
+    public enum DataType
+    {
+        String,
+        Integer,
+        Float,
+        Boolean
+    }
+}

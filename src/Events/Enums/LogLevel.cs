@@ -1,0 +1,11 @@
+namespace Zalrevel.Events.Models.Enums
+{
+    public enum LogLevel
+    {
+        Debug,
+        Info,
+        Warning,
+        Error,
+        Fatal
+    }
+}

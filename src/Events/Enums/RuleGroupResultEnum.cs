@@ -1,0 +1,9 @@
+namespace Zalrevel.Events.Models.Enums
+{
+    public enum RuleGroupResultEnum
+    {
+        Passed,
+        Failed,
+        NotApplicable
+    }
+}

@@ -1,0 +1,9 @@
+namespace Zalrevel.Events.Models.Enums
+{
+    public enum SimulationEventType
+    {
+        Action,
+        StateChange,
+        Measurement
+    }
+}

@@ -1,5 +1,0 @@
-using Newtonsoft.Json;
-
-namespace Zalrevel.Events.Models.Common
-{
-}

@@ -1,3 +1,0 @@
-namespace Zalrevel.Events.Models.Common
-{
-}
