@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Newtonsoft.Json.Serialization;
 using Xunit;
 using Zalrevel.Events.Enums;
 using Zalrevel.Events.Models;
@@ -118,6 +120,9 @@ namespace Zalrevel.Events.Models.Tests
             Assert.Equal(1, (int)connected["network_type"]);
             Assert.Equal(320, (int)connected["time_to_connect_ms"]);
             Assert.Equal(-61, (int)connected["signal_strength"]);
+            Assert.Null(Write(new NetworkConnected { NetworkType = NetworkType.Wifi })["signal_strength"]);
+            Assert.Null(JsonConvert.DeserializeObject<NetworkConnected>(
+                "{\"context\":null,\"time_to_connect_ms\":9,\"network_type\":1,\"network_type_details\":null,\"network_security_setting\":null,\"signal_strength\":null}").SignalStrength);
 
             var disconnected = Write(new NetworkDisconnected { Message = "access point lost" });
             Assert.Equal("access point lost", (string)disconnected["message"]);
@@ -223,15 +228,27 @@ namespace Zalrevel.Events.Models.Tests
             Assert.Equal("scoring-engine", (string)json["generated_by"]);
             var result = json["score_result"][0];
             Assert.Equal(17.0, (double)result["sum"]);
+            Assert.True((bool)result["passed"]);
+            Assert.Null(result["nr_errors"]);
+            Assert.Null(json["score_date_time_utc"]);
             var category = result["score_category_result"][0];
             Assert.Equal(2, (int)category["score_category_id"]);
             Assert.Equal("compressions", (string)category["tag"]);
+            Assert.Null(category["more_is_better"]);
             Assert.Equal("depth", (string)category["metric"][0]["variable_name"]);
             var item = result["comment_group"][0]["comment_category"][0]["comment_item"][0];
             Assert.Equal(1, (int)item["result"]);
             Assert.Equal("hand-pos", (string)item["event_id"]);
             Assert.Equal(1, (int)item["contributed_score"][0]["points"]);
             Assert.Equal("BLS", (string)json["tags"][0]["value"]);
+
+            var contract = (JsonObjectContract)JsonSerializer.CreateDefault().ContractResolver.ResolveContract(typeof(ScoreResultType));
+            var nulls = new JObject(contract.Properties.Where(p => p.Required == Required.AllowNull).Select(p => new JProperty(p.PropertyName, null)));
+            nulls["sum"] = 3;
+            nulls["max_sum"] = 20;
+            var parsed = nulls.ToObject<ScoreResultType>();
+            Assert.Null(parsed.Passed);
+            Assert.Null(parsed.NrErrors);
         }
 
         [Fact]

@@ -25,6 +25,6 @@ namespace Zalrevel.Events.Models
         public string NetworkSecuritySetting { get; set; }
 
         [JsonProperty("signal_strength", Required = Required.AllowNull)]
-        public int SignalStrength { get; set; }
+        public int? SignalStrength { get; set; }
     }
 }

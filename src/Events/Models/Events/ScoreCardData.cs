@@ -27,7 +27,7 @@ namespace Zalrevel.Events.Models
         [JsonProperty("no_grading", Required = Required.AllowNull)]
         public bool? NoGrading { get; set; }
         [JsonProperty("passed", Required = Required.AllowNull)]
-        public bool Passed { get; set; }
+        public bool? Passed { get; set; }
         [JsonProperty("grade", Required = Required.AllowNull)]
         public string Grade { get; set; }
         [JsonProperty("grade_comment", Required = Required.AllowNull)]
@@ -41,9 +41,9 @@ namespace Zalrevel.Events.Models
         [JsonProperty("max_sum", Required = Required.Always)]
         public double MaxSum { get; set; }
         [JsonProperty("sum_grade_limit_percent", Required = Required.AllowNull)]
-        public double SumGradeLimitPercent { get; set; }
+        public double? SumGradeLimitPercent { get; set; }
         [JsonProperty("nr_errors", Required = Required.AllowNull)]
-        public int NrErrors { get; set; }
+        public int? NrErrors { get; set; }
         [JsonProperty("show_sum_in_percent", Required = Required.AllowNull)]
         public bool? ShowSumInPercent { get; set; }
         [JsonProperty("person", Required = Required.AllowNull)]
@@ -156,7 +156,7 @@ namespace Zalrevel.Events.Models
         [JsonProperty("pass_fail_limit", Required = Required.AllowNull)]
         public int? PassFailLimit { get; set; }
         [JsonProperty("more_is_better", Required = Required.AllowNull)]
-        public bool MoreIsBetter { get; set; }
+        public bool? MoreIsBetter { get; set; }
         [JsonProperty("max", Required = Required.Always)]
         public int Max { get; set; }
         [JsonProperty("factor_to_parent_percent", Required = Required.AllowNull)]
@@ -190,7 +190,7 @@ namespace Zalrevel.Events.Models
         [JsonProperty("duration_ms", Required = Required.AllowNull)]
         public int? DurationMs { get; set; }
         [JsonProperty("score_date_time_utc", Required = Required.AllowNull)]
-        public DateTime ScoreDateTime_UTC { get; set; }
+        public DateTime? ScoreDateTime_UTC { get; set; }
         [JsonProperty("score_timestamp_ms", Required = Required.AllowNull)]
         public long? ScoreTimestampMs { get; set; }
         [JsonProperty("instructors", Required = Required.AllowNull)]
